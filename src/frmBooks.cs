@@ -9,7 +9,6 @@ using DevInfo.Lib.DI_LibBAL.Utility;
 using DevInfo.Lib.DI_LibBAL.UI.Presentations.Gallery.Search.Search;
 using DevInfo.Lib.DI_LibBAL.UI.Presentations.Gallery.Search.DBBuild;
 
-using DevInfo.UC.DI_UCCommonControl;
 using DevInfo.UC.DI_UCMessageBoxControl;
 using DevInfo.UC.DI_UCToolbarControl;
 using DevInfo.UC.DI_UCThumbnailViewerControl;

@@ -215,7 +215,7 @@ namespace diBook
                 {
                     try
                     {
-                        string sTargetFile = _SelectedDIBook.FolderPath + "\\pages\\" + System.IO.Path.GetFileName(fileNameWPath);
+                        string sTargetFile = _SelectedDIBook.FolderPath + "\\pages\\" + System.IO.Path.GetFileName(fileNameWPath).ToLower();
                         // A file of the same name already in the pages folder is kept, not
                         // overwritten.
                         if (!File.Exists(sTargetFile))
@@ -423,7 +423,15 @@ namespace diBook
                 SaveCurrentImage();
                 UpdatePageXmlFile();
 
-                Process.Start(this._SelectedDIBook.FolderPath + "\\Default.html");
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    // Mono cannot start a document, so the desktop's opener is started with it.
+                    Process.Start("xdg-open", "\"" + Path.GetFullPath(this._SelectedDIBook.FolderPath + "\\Default.html") + "\"");
+                }
+                else
+                {
+                    Process.Start(this._SelectedDIBook.FolderPath + "\\Default.html");
+                }
             }
             catch (Exception err)
             {
@@ -495,6 +503,8 @@ namespace diBook
                 saveFileDialog.Filter = "diBook(*.diBook)|*.diBook|Adodbe PDF(*.pdf)|*.pdf";
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
+                    // Set before SaveBook: Mono raises FormClosing inside its DialogResult setter.
+                    _IsNewBook = false;
                     if (Path.GetExtension(saveFileDialog.FileName).ToLower() == ".pdf".ToLower())
                     {
                         Utility.ExportBookIntoPDF(saveFileDialog.FileName, this._SelectedDIBook);
@@ -504,7 +514,6 @@ namespace diBook
                         SaveBook(saveFileDialog.FileName);
                     }
 
-                    _IsNewBook = false;
                     this.DialogResult = DialogResult.OK;
                 }
 
@@ -545,8 +554,8 @@ namespace diBook
                     }
                     else
                     {
-                        SaveBook(saveFileDialog.FileName);
                         _IsNewBook = false;
+                        SaveBook(saveFileDialog.FileName);
                     }
                 }
             }

@@ -1,0 +1,4 @@
+namespace DevInfo.UC.DI_UCImagePagesTrayControl
+{
+    public delegate void ImageSelectedDelegate(int pageNo, string fileName);
+}

@@ -1,0 +1,7 @@
+namespace DevInfo.UC.DI_UCImagesViewControl
+{
+    public enum ImageViewType
+    {
+        GalleryView
+    }
+}

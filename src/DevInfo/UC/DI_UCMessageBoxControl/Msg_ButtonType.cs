@@ -1,0 +1,9 @@
+namespace DevInfo.UC.DI_UCMessageBoxControl
+{
+    public enum Msg_ButtonType
+    {
+        OK,
+        OKOnly,
+        OKCancel
+    }
+}

@@ -1,0 +1,10 @@
+namespace DevInfo.UC.DI_UCMessageBoxControl
+{
+    public enum Msg_IconType
+    {
+        Error,
+        Information,
+        Question,
+        Warning
+    }
+}

@@ -1,0 +1,25 @@
+using System.Windows.Forms;
+
+namespace DevInfo.UC.DI_UCRTLControl
+{
+    /// <summary>
+    /// A Panel that, once Mirrored is set, lays its children out right to left.
+    /// </summary>
+    public class RTLPanel : Panel
+    {
+        private bool _Mirrored = false;
+
+        public bool Mirrored
+        {
+            get { return _Mirrored; }
+            set
+            {
+                if (value && !_Mirrored)
+                {
+                    RTLLayout.Mirror(this);
+                }
+                _Mirrored = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DevInfo.UC.DI_UCToolbarControl
+{
+    public enum ButtonTypes
+    {
+        New,
+        Delete,
+        Save
+    }
+}
