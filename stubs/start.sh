@@ -11,7 +11,7 @@ cp "$here/DIAdaptations.xml" "$app/"
 mkdir -p "$app/Language"
 cp "$here/Language/English.xml" "$app/Language/"
 [ -f "$app/Gallery/GalleryPresentation.mdb" ] || python3 "$here/make_gallery_db.py" "$app/Gallery/GalleryPresentation.mdb" "$app/Gallery/Family" "$app/Gallery/Travel"
-bash "$here/printer.sh"
+bash "$here/printer.sh" || echo "start.sh: no printer queue could be set up (needs root); the page editor needs one" >&2
 export MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ]; then
   exec xvfb-run -a -s "-screen 0 1600x1200x24" mono "$app/diBook.exe"
