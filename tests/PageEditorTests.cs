@@ -118,6 +118,28 @@ namespace diBook.Tests
         }
 
         [Fact]
+        public void AnImagePutOnAPageOfABookOnPrinterPaperIsCopiedIntoTheBookWhenThePageIsLeft()
+        {
+            using (Shelf shelf = new Shelf())
+            {
+                string alpha = shelf.AddBook("Alpha", new Size(40, 60), new Size(60, 40));
+                string xml = Path.Combine(alpha, "diBook.xml");
+                File.WriteAllText(xml, File.ReadAllText(xml).Replace("<diBook>", "<diBook PaperWidth=\"850\" PaperHeight=\"1100\">"));
+                frmBooks books = shelf.ShowBooks();
+
+                shelf.Edit(books, "Alpha", editor =>
+                {
+                    Assert.Equal(PaperKind.Letter, ((PaperSize)Shelf.Field<ComboBox>(editor, "cmbPageSize").SelectedItem).Kind);
+                    Shelf.PutImage(editor, Photo);
+                    Shelf.SelectPage(editor, 2);
+
+                    Assert.NotEqual("pages//p1.jpg", editor.SelectedDIBook.Pages[1]);
+                    Assert.True(File.Exists(Path.Combine(alpha, editor.SelectedDIBook.Pages[1])));
+                });
+            }
+        }
+
+        [Fact]
         public void PreviewWritesThePagesInOrderAndHandsTheirPageToTheBrowser()
         {
             using (Shelf shelf = new Shelf())
