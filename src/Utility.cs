@@ -41,9 +41,8 @@ namespace diBook
             string pdfFileName = string.Empty;
             foreach (DIBookInfo diBook in diBooks)
             {
-                // The PDF name comes from the parent folder of the book folder, so two books
-                // sharing a parent get the same name and the later one overwrites the earlier.
-                pdfFileName = folderName + @"\" + Path.GetDirectoryName(diBook.FolderPath) + ".pdf";
+                // The PDF takes the name of the book's own folder.
+                pdfFileName = folderName + @"\" + Path.GetFileName(diBook.FolderPath) + ".pdf";
                 ExportBookIntoPDF(pdfFileName, diBook);
             }
         }

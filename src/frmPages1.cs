@@ -62,13 +62,13 @@ namespace diBook
         }
 
         /// <summary>
-        /// Hides Control.Dispose and disposes only the two trays; it does not call the base
-        /// dispose.
+        /// Hides Control.Dispose: disposes the two trays, then the form itself.
         /// </summary>
         public new void Dispose()
         {
             imagePagesTrayControl1.Dispose();
             imageTrayControl1.Dispose();
+            base.Dispose();
         }
 
         /// <summary>
@@ -354,9 +354,9 @@ namespace diBook
             {
                 try
                 {
-                    // Uses the width and height boxes as the size limit for the save. If either
-                    // box holds no number, Convert throws and the save is skipped.
-                    diImageEditorControl1.MaxImageSize = new System.Drawing.Size(Convert.ToInt32(txtWidth.Text), Convert.ToInt32(txtHeight.Text));
+                    // Uses the selected paper size, the custom one from the width and height
+                    // boxes, as the size limit for the save.
+                    diImageEditorControl1.MaxImageSize = GetSelectedPaperSize();
                     diImageEditorControl1.SaveImage();
                     imagePagesTrayControl1.ResetImage(SelectedPageNo);
                 }
@@ -567,8 +567,9 @@ namespace diBook
             {
                 diImageEditorControl1.SaveImage();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBoxControl.ShowErrorMessage(ex);
             }
         }
 

@@ -226,16 +226,15 @@ namespace diBook.Tests
         }
 
         [Fact]
-        public void ExportSkipsAPageWhoseImageIsMissing()
+        public void BatchExportNamesEachPdfAfterItsBookAndSkipsAPageWhoseImageIsMissing()
         {
             using (Shelf shelf = new Shelf())
             {
-                string alpha = shelf.AddBook("Alpha", new Size(400, 300), null, new Size(300, 500));
-                string pdf = Path.Combine(shelf.AppPath, "trip.pdf");
+                shelf.AddBook("Alpha", new Size(400, 300), null, new Size(300, 500));
 
-                Utility.ExportBookIntoPDF(pdf, new DevInfo.Lib.DI_LibBAL.DIBookBAL.DIBookSource(Utility.diBooksFolderPath).DIBooks[alpha]);
+                Utility.ExportBooksIntoPDF(shelf.AppPath, new DevInfo.Lib.DI_LibBAL.DIBookBAL.DIBookSource(Utility.diBooksFolderPath).DIBooks.Values.ToList());
 
-                Assert.Equal(new[] { 400 / 300.0, 300 / 500.0 }, PageShapes(pdf), new DoubleTolerance());
+                Assert.Equal(new[] { 400 / 300.0, 300 / 500.0 }, PageShapes(Path.Combine(shelf.AppPath, "Alpha.pdf")), new DoubleTolerance());
             }
         }
 

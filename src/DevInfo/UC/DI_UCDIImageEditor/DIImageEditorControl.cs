@@ -12,8 +12,8 @@ namespace DevInfo.UC.DI_UCDIImageEditor
     /// <summary>
     /// Shows one page: its caption and number above a sheet of MaxImageSize, which holds the
     /// page's image at ImageOriginalSize fitted within the sheet. An image picked in
-    /// ImagesTrayControl replaces it; SaveImage, or selecting a page, then writes the new image to
-    /// TempFolderPath and raises ImageChanged with that file.
+    /// ImagesTrayControl replaces it; SaveImage then writes the new image to TempFolderPath and
+    /// raises ImageChanged with that file.
     /// </summary>
     public class DIImageEditorControl : UserControl
     {
@@ -49,14 +49,10 @@ namespace DevInfo.UC.DI_UCDIImageEditor
             this.LayoutPage();
         }
 
-        /// <summary>
-        /// Setting it first saves a picture still pending for the page shown, so a picked picture
-        /// is not lost when another page is loaded, whatever the paper size.
-        /// </summary>
         public int PageNo
         {
             get { return _PageNo; }
-            set { this.SaveImage(); _PageNo = value; this.LayoutPage(); }
+            set { _PageNo = value; this.LayoutPage(); }
         }
 
         public string PageLabelCaption
