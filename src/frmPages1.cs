@@ -147,7 +147,7 @@ namespace diBook
                 }
             }
 
-            PaperSize p1 = new PaperSize(DILanguage.GetLanguageString("ADVMAP_CUSTOM"), 600, 800);
+            PaperSize p1 = new PaperSize(DILanguage.GetLanguageString("ADVMAP_CUSTOM"), Constants.DefaultPageWidth, Constants.DefaultPageHeight);
             cmbPageSize.Items.Add(p1);
 
             if (cmbPageSize.Items.Count > 0)
@@ -253,13 +253,13 @@ namespace diBook
             {
                 txtWidth.Enabled = true;
                 txtHeight.Enabled = true;
-                if ((txtWidth.Text.Length == 0) || (Convert.ToInt32(txtWidth.Text) > 600))
+                if ((txtWidth.Text.Length == 0) || (Convert.ToInt32(txtWidth.Text) > Constants.DefaultPageWidth))
                 {
-                    txtWidth.Text = 600.ToString();
+                    txtWidth.Text = Constants.DefaultPageWidth.ToString();
                 }
-                if ((txtHeight.Text.Length == 0) || (Convert.ToInt32(txtHeight.Text) > 800))
+                if ((txtHeight.Text.Length == 0) || (Convert.ToInt32(txtHeight.Text) > Constants.DefaultPageHeight))
                 {
-                    txtHeight.Text = 800.ToString();
+                    txtHeight.Text = Constants.DefaultPageHeight.ToString();
                 }
                 size1 = new Size(Convert.ToInt32(txtWidth.Text), Convert.ToInt32(txtHeight.Text));
             }
@@ -626,9 +626,9 @@ namespace diBook
         /// </summary>
         private void textBox1_Leave(object sender, System.EventArgs e)
         {
-            if ((txtWidth.Text.Length == 0) || (Convert.ToInt32(txtWidth.Text) > 600))
+            if ((txtWidth.Text.Length == 0) || (Convert.ToInt32(txtWidth.Text) > Constants.DefaultPageWidth))
             {
-                txtWidth.Text = 600.ToString();
+                txtWidth.Text = Constants.DefaultPageWidth.ToString();
             }
             cmbPageSize_SelectedValueChanged(sender, e);
         }
