@@ -19,7 +19,6 @@ namespace diBook
             {
                 if (isNotRunning)
                 {
-                    string _errMsg = string.Empty;
 
 
                     Application.EnableVisualStyles();

@@ -271,8 +271,6 @@ namespace diBook
         /// </summary>
         private void CreateTempDIBook()
         {
-            string TempFolder = Utility.TempDiBookPath;
-
             try
             {
                 if (Directory.Exists(Utility.TempDiBookPath))
@@ -280,9 +278,9 @@ namespace diBook
                     Directory.Delete(Utility.TempDiBookPath, true);
                 }
 
-                Directory.CreateDirectory(TempFolder);
+                Directory.CreateDirectory(Utility.TempDiBookPath);
 
-                DICommon.CopyCompleteDirectory(TempFolder, Utility.SrcDIBookPath);
+                DICommon.CopyCompleteDirectory(Utility.TempDiBookPath, Utility.SrcDIBookPath);
             }
             catch (Exception ex)
             {

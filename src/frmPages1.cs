@@ -347,7 +347,6 @@ namespace diBook
         /// </summary>
         private void imagePagesTrayControl1_ImageSelected(int pageNo, string fileName)
         {
-            int count = 0;
             string sImageFileWPath = string.Empty;
            
             try
@@ -364,7 +363,6 @@ namespace diBook
                 {
                 }
 
-                count = _SelectedDIBook.Pages.Count;
                 SelectedPageNo = pageNo;
 
                 imageTrayControl1.PaperPageSize = GetSelectedPaperSize();
@@ -491,7 +489,6 @@ namespace diBook
         /// </summary>
         private void lblSaveAs_Click(object sender, System.EventArgs e)
         {
-            string sTargetFolder = string.Empty;
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.InitialDirectory = Utility.diBooksFolderPath;
 
@@ -536,7 +533,6 @@ namespace diBook
         /// </summary>
         private void lblSave_Click(object sender, System.EventArgs e)
         {
-            string sTargetFolder = string.Empty; ;
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.InitialDirectory = Utility.diBooksFolderPath;
 
@@ -669,7 +665,7 @@ namespace diBook
 
                 lblWidth.Text = DILanguage.GetLanguageString("WIDTH");
                 lblHeight.Text = DILanguage.GetLanguageString("HEIGHT");
-                xpTBPageSetup.HeaderText = DILanguage.GetLanguageString("PAGE_SETUP"); ;
+                xpTBPageSetup.HeaderText = DILanguage.GetLanguageString("PAGE_SETUP");
                 xpTBPages.HeaderText = DILanguage.GetLanguageString("PAGES");
                 xpTBSave.HeaderText = DILanguage.GetLanguageString("SAVE");
                 lblPreview.Text = DILanguage.GetLanguageString("PREVIEW");
