@@ -248,21 +248,21 @@ namespace diBook
         /// </summary>
         private void GenerateNewBook()
         {
-            frmPages1 objfrmMain1 = new frmPages1();
+            frmPages1 objfrmPages = new frmPages1();
 
             //Do operating on Temp DIbook Copy. if cancelled/Closed then nothing will be saved.
             this.CreateTempDIBook();
 
-            objfrmMain1.SelectedDIBook = Utility.DIBooksSource.GetNewDIBook(Utility.TempDiBookPath);
-            objfrmMain1.IsNewBook = true;
+            objfrmPages.SelectedDIBook = Utility.DIBooksSource.GetNewDIBook(Utility.TempDiBookPath);
+            objfrmPages.IsNewBook = true;
 
-            if (objfrmMain1.ShowDialog() == DialogResult.OK)
+            if (objfrmPages.ShowDialog() == DialogResult.OK)
             {
             }
 
             this.SetImageViewControl();
 
-            objfrmMain1.Dispose();
+            objfrmPages.Dispose();
         }
 
         /// <summary>
@@ -331,23 +331,23 @@ namespace diBook
         /// </summary>
         private void imagesViewControl1_ImageClicked(ThumbnailViewerControl sender, string imageFileNameWPath, string imageFolderPath)
         {
-            frmPages1 objfrmMain1;
+            frmPages1 objfrmPages;
             
             //Move a level up to fine DIBook Folder.
-            string DIBooksFolderPath = Directory.GetParent(imageFolderPath).FullName;
+            string DIBookFolderPath = Directory.GetParent(imageFolderPath).FullName;
 
             // Clicks on paths that are not a known book folder are ignored.
-            if (Utility.DIBooksSource.DIBooks.ContainsKey(DIBooksFolderPath))
+            if (Utility.DIBooksSource.DIBooks.ContainsKey(DIBookFolderPath))
             {
                 DIBookSource TempDIBooksSource = null;
 
-                objfrmMain1 = new frmPages1();
-                objfrmMain1.SelectedDIBook = Utility.DIBooksSource.DIBooks[DIBooksFolderPath];
-                objfrmMain1.IsNewBook = false;
+                objfrmPages = new frmPages1();
+                objfrmPages.SelectedDIBook = Utility.DIBooksSource.DIBooks[DIBookFolderPath];
+                objfrmPages.IsNewBook = false;
 
-                if (objfrmMain1.ShowDialog() == DialogResult.OK)
+                if (objfrmPages.ShowDialog() == DialogResult.OK)
                 {
-                    if (objfrmMain1.IsSaveAsClicked)
+                    if (objfrmPages.IsSaveAsClicked)
                     {
                         //copies the given book
                         TempDIBooksSource = new DIBookSource(Utility.diBooksFolderPath);
@@ -369,15 +369,15 @@ namespace diBook
                     }
                 }
 
-                objfrmMain1.Dispose();
+                objfrmPages.Dispose();
 
                 // This redraw uses the clicked book's folder, so the original book's thumbnail
                 // shows any cover change from the edit.
                 sender.ClearImage();
 
                 //Update Thumbnail in the ImageControl after Edit/SaveAs 
-                sender.LoadThumbnailViewerControl(DIBooksFolderPath + "\\" + Utility.DIBooksSource.DIBooks[DIBooksFolderPath].CoverPagePath, 
-                    new DirectoryInfo(DIBooksFolderPath).Name, false);
+                sender.LoadThumbnailViewerControl(DIBookFolderPath + "\\" + Utility.DIBooksSource.DIBooks[DIBookFolderPath].CoverPagePath, 
+                    new DirectoryInfo(DIBookFolderPath).Name, false);
             }
         }
 

@@ -128,11 +128,11 @@ namespace diBook
         /// </summary>
         private void FillPageSizes()
         {
-            PrintDocument doc1 = new PrintDocument();
+            PrintDocument printDocument = new PrintDocument();
 
             cmbPageSize.Items.Clear();
             cmbPageSize.DisplayMember = "PaperName";
-            foreach (PaperSize p in doc1.PrinterSettings.PaperSizes)
+            foreach (PaperSize p in printDocument.PrinterSettings.PaperSizes)
             {
                 switch (p.Kind)
                 {
@@ -147,8 +147,8 @@ namespace diBook
                 }
             }
 
-            PaperSize p1 = new PaperSize(DILanguage.GetLanguageString("ADVMAP_CUSTOM"), Constants.DefaultPageWidth, Constants.DefaultPageHeight);
-            cmbPageSize.Items.Add(p1);
+            PaperSize customPaper = new PaperSize(DILanguage.GetLanguageString("ADVMAP_CUSTOM"), Constants.DefaultPageWidth, Constants.DefaultPageHeight);
+            cmbPageSize.Items.Add(customPaper);
 
             if (cmbPageSize.Items.Count > 0)
             {
@@ -247,9 +247,9 @@ namespace diBook
         /// </summary>
         private Size GetSelectedPaperSize()
         {
-            Size size1;
-            PaperSize size2 = (PaperSize)cmbPageSize.SelectedItem;
-            if (size2.Kind == PaperKind.Custom)
+            Size size;
+            PaperSize paper = (PaperSize)cmbPageSize.SelectedItem;
+            if (paper.Kind == PaperKind.Custom)
             {
                 txtWidth.Enabled = true;
                 txtHeight.Enabled = true;
@@ -261,15 +261,15 @@ namespace diBook
                 {
                     txtHeight.Text = Constants.DefaultPageHeight.ToString();
                 }
-                size1 = new Size(Convert.ToInt32(txtWidth.Text), Convert.ToInt32(txtHeight.Text));
+                size = new Size(Convert.ToInt32(txtWidth.Text), Convert.ToInt32(txtHeight.Text));
             }
             else
             {
                 txtWidth.Enabled = false;
                 txtHeight.Enabled = false;
-                size1 = new Size(size2.Width, size2.Height);
+                size = new Size(paper.Width, paper.Height);
             }
-            return size1;
+            return size;
         }
 
         private void cmbPageSize_SelectedValueChanged(object sender, System.EventArgs e)
@@ -580,16 +580,16 @@ namespace diBook
         /// FolderPath is switched only after the copy, so the copy reads from the old location. The
         /// book is then registered under the new folder path.
         /// </summary>
-        private void SaveBook(string folderName)
+        private void SaveBook(string fileName)
         {
-            string folderName1 = string.Empty;
+            string bookFolderPath = string.Empty;
 
-            folderName1 = Utility.diBooksFolderPath + "\\" + Path.GetFileNameWithoutExtension(folderName);
-            Directory.CreateDirectory(folderName1);
+            bookFolderPath = Utility.diBooksFolderPath + "\\" + Path.GetFileNameWithoutExtension(fileName);
+            Directory.CreateDirectory(bookFolderPath);
             
-            DICommon.CopyCompleteDirectory(folderName1, this._SelectedDIBook.FolderPath);
-            this._SelectedDIBook.FolderPath = folderName1;
-            Utility.DIBooksSource.DIBooks.Add(folderName1, this._SelectedDIBook);
+            DICommon.CopyCompleteDirectory(bookFolderPath, this._SelectedDIBook.FolderPath);
+            this._SelectedDIBook.FolderPath = bookFolderPath;
+            Utility.DIBooksSource.DIBooks.Add(bookFolderPath, this._SelectedDIBook);
             this.DialogResult = DialogResult.OK;
         }
 
