@@ -77,7 +77,7 @@ namespace diBook
         /// the combo, so those changes do not reload a page early. The handler is then called once
         /// by hand so the first page is shown at the chosen size.
         /// </summary>
-        private void Form2_Load(object sender, System.EventArgs e)
+        private void frmPages_Load(object sender, System.EventArgs e)
         {
             imageTrayControl1.TempFolderPath = Utility.TempFolderPath;            
             diImageEditorControl1.TempFolderPath = Utility.TempFolderPath;
@@ -608,7 +608,7 @@ namespace diBook
         /// <summary>
         /// Allows only digits and backspace to be typed into the width and height boxes.
         /// </summary>
-        private void textBox1_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void txtWidthHeight_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (!((e.KeyChar == '\b') || ((e.KeyChar >= '0') && (e.KeyChar <= '9'))))
             {
@@ -620,7 +620,7 @@ namespace diBook
         /// Resets the width to 600 when it is empty or over 600. Height is reset to 800 in
         /// GetSelectedPaperSize when the page reloads.
         /// </summary>
-        private void textBox1_Leave(object sender, System.EventArgs e)
+        private void txtWidth_Leave(object sender, System.EventArgs e)
         {
             if ((txtWidth.Text.Length == 0) || (Convert.ToInt32(txtWidth.Text) > Constants.DefaultPageWidth))
             {
@@ -629,7 +629,7 @@ namespace diBook
             cmbPageSize_SelectedValueChanged(sender, e);
         }
 
-        private void textBox2_Leave(object sender, System.EventArgs e)
+        private void txtHeight_Leave(object sender, System.EventArgs e)
         {
             cmbPageSize_SelectedValueChanged(sender, e);
         }

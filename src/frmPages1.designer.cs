@@ -195,8 +195,8 @@ namespace diBook
             this.txtHeight.Name = "txtHeight";
             this.txtHeight.Size = new System.Drawing.Size(68, 20);
             this.txtHeight.TabIndex = 3;
-            this.txtHeight.Leave += new System.EventHandler(this.textBox2_Leave);
-            this.txtHeight.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox1_KeyPress);
+            this.txtHeight.Leave += new System.EventHandler(this.txtHeight_Leave);
+            this.txtHeight.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtWidthHeight_KeyPress);
             // 
             // txtWidth
             // 
@@ -204,8 +204,8 @@ namespace diBook
             this.txtWidth.Name = "txtWidth";
             this.txtWidth.Size = new System.Drawing.Size(72, 20);
             this.txtWidth.TabIndex = 2;
-            this.txtWidth.Leave += new System.EventHandler(this.textBox1_Leave);
-            this.txtWidth.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox1_KeyPress);
+            this.txtWidth.Leave += new System.EventHandler(this.txtWidth_Leave);
+            this.txtWidth.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtWidthHeight_KeyPress);
             // 
             // lblPageSize
             // 
@@ -365,7 +365,7 @@ namespace diBook
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "diBook";
-            this.Load += new System.EventHandler(this.Form2_Load);
+            this.Load += new System.EventHandler(this.frmPages_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmPages_FormClosing);
             this.Resize += new System.EventHandler(this.frmPages_Resize);
             this.pnlBookMain.ResumeLayout(false);

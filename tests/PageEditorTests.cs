@@ -44,15 +44,15 @@ namespace diBook.Tests
                     Assert.Equal(new Size(600, 800), new Size(sizes.Last().Width, sizes.Last().Height));
                     Assert.True(width.Enabled);
 
-                    Shelf.Call(editor, "textBox1_KeyPress", width, letter);
+                    Shelf.Call(editor, "txtWidthHeight_KeyPress", width, letter);
                     Assert.True(letter.Handled);
                     int fullWidth = editor.Width;
                     width.Text = "750";
-                    Shelf.Call(editor, "textBox1_Leave", width, EventArgs.Empty);
+                    Shelf.Call(editor, "txtWidth_Leave", width, EventArgs.Empty);
                     Assert.Equal("600", width.Text);
                     width.Text = "500";
                     height.Text = "700";
-                    Shelf.Call(editor, "textBox2_Leave", height, EventArgs.Empty);
+                    Shelf.Call(editor, "txtHeight_Leave", height, EventArgs.Empty);
                     Assert.Equal(new Size(500, 700), Shelf.Field<DIImageEditorControl>(editor, "diImageEditorControl1").MaxImageSize);
                     Assert.Equal(fullWidth - 100, editor.Width);
 
