@@ -35,16 +35,16 @@ namespace diBook
                     if (File.Exists(Utility.AdaptationFileNameWPath))
                     {
                         Utility.GalleryDBPath = SubApplicationInfo.GetGalleryDatabaseFileNameWPath(DICommon.Applicationpath);
-                        Utility.LangaugeFileNameWPath = SubApplicationInfo.GetLanguageFilePath(DICommon.Applicationpath);
+                        Utility.LanguageFileNameWPath = SubApplicationInfo.GetLanguageFilePath(DICommon.Applicationpath);
                     }
 
                     
                     //Open the XML Language file
-                    if (!string.IsNullOrEmpty(Utility.LangaugeFileNameWPath))
+                    if (!string.IsNullOrEmpty(Utility.LanguageFileNameWPath))
                     {
-                        DevInfo.UC.DI_UCMessageBoxControl.MessageBoxControl.XmlLanguageFilePath = Utility.LangaugeFileNameWPath;
+                        DevInfo.UC.DI_UCMessageBoxControl.MessageBoxControl.XmlLanguageFilePath = Utility.LanguageFileNameWPath;
                         DILanguage.GetLanguageFile();
-                        DILanguage.Open(Utility.LangaugeFileNameWPath);
+                        DILanguage.Open(Utility.LanguageFileNameWPath);
                     }
 
                     //Create a temp folder where all the images and files will be saved

@@ -27,7 +27,7 @@ namespace diBook
 
         internal static String AdaptationFileNameWPath = string.Empty;
         internal static String GalleryDBPath = string.Empty;
-        internal static String LangaugeFileNameWPath = string.Empty;
+        internal static String LanguageFileNameWPath = string.Empty;
         #endregion
 
         #region Export methods
@@ -70,7 +70,7 @@ namespace diBook
                         isDeleted = false;
                         // Without a language file the localized message box has no text, so a
                         // plain message is shown instead.
-                        if (string.IsNullOrEmpty(LangaugeFileNameWPath))
+                        if (string.IsNullOrEmpty(LanguageFileNameWPath))
                         {
                             MessageBox.Show("File in use", "diBook", MessageBoxButtons.OK);
                         }

@@ -144,7 +144,7 @@ namespace diBook
 
                     // Without a language file there are no localized messages, so a plain English
                     // message box is shown instead.
-                    if (string.IsNullOrEmpty(Utility.LangaugeFileNameWPath))
+                    if (string.IsNullOrEmpty(Utility.LanguageFileNameWPath))
                     {
                         dr = MessageBox.Show("Confirm to delete", "diBook", MessageBoxButtons.OKCancel);
                     }

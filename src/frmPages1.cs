@@ -659,7 +659,7 @@ namespace diBook
 
             this.Tooltip1 = new System.Windows.Forms.ToolTip();
 
-            if (!String.IsNullOrEmpty(Utility.LangaugeFileNameWPath))
+            if (!String.IsNullOrEmpty(Utility.LanguageFileNameWPath))
             {
                 SetToRTL();
 

@@ -232,7 +232,7 @@ namespace diBook
 
             // Right-to-left mirroring is applied only when a language file is set; the English
             // fallback is always left-to-right.
-            if (!string.IsNullOrEmpty(Utility.LangaugeFileNameWPath))
+            if (!string.IsNullOrEmpty(Utility.LanguageFileNameWPath))
             {
                 this.Text = DevInfo.Lib.DI_LibBAL.Utility.DILanguage.GetLanguageString("GALLERY_FOLDER");
 

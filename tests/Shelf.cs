@@ -41,7 +41,7 @@ namespace diBook.Tests
             Utility.TempDiBookPath = Utility.TempFolderPath + @"\TempDIBook";
             Utility.SrcDIBookPath = AppPath + @"\di Book\diBookTemp";
             Utility.GraphicsFolderPath = AppPath + @"\di Book\Graphics";
-            Utility.GalleryDBPath = Utility.LangaugeFileNameWPath = MessageBoxControl.XmlLanguageFilePath = string.Empty;
+            Utility.GalleryDBPath = Utility.LanguageFileNameWPath = MessageBoxControl.XmlLanguageFilePath = string.Empty;
             DICommon.ApplicationName = "di Book";
             foreach (string field in new[] { "LanguageStrings", "LanguageFileNameWPath", "_IsRTL" })
             {
